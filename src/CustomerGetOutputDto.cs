@@ -72,7 +72,7 @@ namespace MireRo.KingdeeCloudStars.WebApi
 
         public string enable { get; set; }
 
-        List<GetOutputDto_Bomentity> bomentity { get; set; }
+        public List<GetOutputDto_Bomentity> bomentity { get; set; }
         public long id { get; set; }
 
         public string settingterm_id { get; set; }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using MireRo.KingdeeCloudStars.WebApi.Model;
 
 namespace MireRo.KingdeeCloudStars.WebApi
 {

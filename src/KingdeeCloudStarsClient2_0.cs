@@ -1,5 +1,5 @@
-using MireRo.KingdeeCloudStars.WebApi.Exceptions;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -90,6 +90,17 @@ namespace MireRo.KingdeeCloudStars.WebApi
             _httpHelper.Post(authEncryptionInfoDto.Url, headers, "").GetAwaiter().GetResult();
         }
 
+        /// <summary>
+        /// 获取账套信息：金蝶云星辰2.0不通过这个方式获取账套信息
+        /// </summary>
+        /// <param name="authDto"></param>
+        /// <exception cref="NotSupportedException"></exception>
+        [Obsolete("金蝶云星辰2.0不通过这个方式获取账套信息", true)]
+        public GetAccountGroupOutputDto GetAccountGroup(AuthDto authDto)
+        {
+            throw new NotSupportedException("金蝶云星辰2.0不通过这个方式获取账套信息");
+        }
+
         #region 凭证 - 本期财务凭证 日常事项不做封装
 
 
@@ -172,6 +183,28 @@ namespace MireRo.KingdeeCloudStars.WebApi
             // covers them all.
             VoucherGetOutputDto result = JsonConvert.DeserializeObject<VoucherGetOutputDto>(response);
             checkGetOutput2_0Dto(response, result);
+            return result;
+        }
+
+        /// <summary>
+        /// (2.0API)查询凭证列表
+        /// </summary>
+        /// <param name="authDto"></param>
+        /// <param name="getListInputDto"></param>
+        public VoucherGetListOutputDto VoucherGetList(AuthDto authDto, VoucherGetListInputDto getListInputDto)
+        {
+            AuthEncryptionInfoDto authEncryptionInfoDto = AuthDtoMapToAuthEncryptionInfoDto(authDto);
+
+            authEncryptionInfoDto.HttpMethod = "GET";
+            authEncryptionInfoDto.HttpRequestParameters = InputDtoMapToHttpRequestParameters(getListInputDto);
+
+            // The query string is joined from the signed parameters, so the two cannot disagree.
+            authEncryptionInfoDto.Url = "https://api.kingdee.com/jdy/v2/fi/voucher?" + buildX_Api_SignatureHttpRequestParameters(authEncryptionInfoDto.HttpRequestParameters);
+            var headers = buildKingdeeHeaders(authEncryptionInfoDto, authDto.AccessToken, authDto.Domain);
+            var response = _httpHelper.Get(authEncryptionInfoDto.Url, headers).GetAwaiter().GetResult();
+
+            // A list reply has no errcode, so it is returned unchecked.
+            VoucherGetListOutputDto result = JsonConvert.DeserializeObject<VoucherGetListOutputDto>(response);
             return result;
         }
         #endregion
@@ -350,6 +383,27 @@ namespace MireRo.KingdeeCloudStars.WebApi
         #region 辅助资料
 
         #region 辅助资料类别
+
+        /// <summary>
+        /// 获取辅助资料类别列表
+        /// </summary>
+        /// <param name="authDto"></param>
+        /// <param name="getListInputDto"></param>
+        /// <returns></returns>
+        public AuxinfoTypeGetListOutputDto AuxinfoTypeGetList(AuthDto authDto, AuxinfoTypeGetListInputDto getListInputDto)
+        {
+            AuthEncryptionInfoDto authEncryptionInfoDto = AuthDtoMapToAuthEncryptionInfoDto(authDto);
+
+            authEncryptionInfoDto.HttpMethod = "GET";
+            authEncryptionInfoDto.HttpRequestParameters = InputDtoMapToHttpRequestParameters(getListInputDto);
+
+            authEncryptionInfoDto.Url = "https://api.kingdee.com/jdy/v2/bd/aux_info_type?" + buildX_Api_SignatureHttpRequestParameters(authEncryptionInfoDto.HttpRequestParameters);
+            var headers = buildKingdeeHeaders(authEncryptionInfoDto, authDto.AccessToken, authDto.Domain);
+            var response = _httpHelper.Get(authEncryptionInfoDto.Url, headers).GetAwaiter().GetResult();
+
+            AuxinfoTypeGetListOutputDto result = JsonConvert.DeserializeObject<AuxinfoTypeGetListOutputDto>(response);
+            return result;
+        }
 
         /// <summary>
         /// 获取辅助资料类别详情
@@ -597,6 +651,25 @@ namespace MireRo.KingdeeCloudStars.WebApi
             }
 
             return string.Join("&", encodeParameters);
+        }
+
+        /// <summary>
+        /// 将列表查询的入参实体映射为请求参数：按实体自身的JSON成员顺序，忽略null，列表以逗号连接
+        /// </summary>
+        /// <param name="inputDto"></param>
+        /// <returns></returns>
+        private static Dictionary<string, string> InputDtoMapToHttpRequestParameters(object inputDto)
+        {
+            var parameters = new Dictionary<string, string>();
+            foreach (var property in JObject.FromObject(inputDto).Properties())
+            {
+                if (property.Value.Type == JTokenType.Null)
+                {
+                    continue;
+                }
+                parameters.Add(property.Name, property.Value is JArray array ? string.Join(",", array) : property.Value.ToString());
+            }
+            return parameters;
         }
 
         /// <summary>
