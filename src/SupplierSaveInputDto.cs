@@ -6,8 +6,8 @@ namespace MireRo.KingdeeCloudStars.WebApi
     /// <summary>
     /// Request body for saving a supplier. Every member is marked NullValueHandling.Ignore, so an
     /// unset member is left out of the JSON instead of being sent as null. A null Id is therefore
-    /// not written at all. Id has no PropertyName, so it is written under its member name with the
-    /// capital I. Group, buyer and department each have an inner code member (_id) and a code
+    /// not written at all. Id is written as id, the key under which the service reads it. Group,
+    /// buyer and department each have an inner code member (_id) and a code
     /// member (_number), and either one can be filled while the other stays null. rate is a string,
     /// so the caller formats the tax rate. A null bomentity list omits the contact block entirely.
     /// </summary>
@@ -16,7 +16,7 @@ namespace MireRo.KingdeeCloudStars.WebApi
         /// <summary>
         /// 内码
         /// </summary>
-        [JsonProperty(NullValueHandling = NullValueHandling.Ignore)]
+        [JsonProperty("id", NullValueHandling = NullValueHandling.Ignore)]
         public long? Id { set; get; }
         /// <summary>
         /// 供应商编码
