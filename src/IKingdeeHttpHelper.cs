@@ -49,7 +49,7 @@ public interface IKingdeeHttpHelper
     /// </summary>
     /// <param name="url">请求 URL</param>
     /// <param name="clientId">用户应用访问凭证</param>
-    /// <param name="timestamp">时间戳，10位秒级时间戳</param>
+    /// <param name="timestamp">时间戳，精确到毫秒(13位)</param>
     /// <param name="nonce">随机数，正整数</param>
     /// <param name="signature">签名</param>
     /// <returns>响应字符串</returns>

@@ -266,12 +266,13 @@ namespace Stubs
                 }
             }
             if (targets.Count == 0) throw new ServiceError("ids or numbers is required");
-            foreach (var record in targets.Distinct())
+            targets = targets.Distinct().ToList();
+            foreach (var record in targets)
             {
                 if (operateType == "delete") records[kind].Remove(record);
                 else record["enable"] = operateType == "disable" ? "0" : "1";
             }
-            return Ok(new JObject { ["ids"] = new JArray(targets.Distinct().Select(r => (string)r["id"])) });
+            return Ok(new JObject { ["ids"] = new JArray(targets.Select(r => (string)r["id"])) });
         }
 
         private JObject Detail(string kind, string id, string number)

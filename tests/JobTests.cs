@@ -149,7 +149,8 @@ namespace Tests
             var id = client.SaveAuxinfo(authDto, new AuxinfoSaveInputDto { number = "A001", name = "项目甲" }).data.ids[0];
             client.SaveAuxinfo(authDto, new AuxinfoSaveInputDto { number = "A002", name = "华东", group_id = "102" });
 
-            Assert.Equal(("A001", "project"), (client.AuxinfoGetById(authDto, id).data.number, client.AuxinfoGetById(authDto, id).data.group_number));
+            var item = client.AuxinfoGetById(authDto, id).data;
+            Assert.Equal(("A001", "project"), (item.number, item.group_number));
             Assert.Equal("区域", client.AuxinfoGetByNumber(authDto, "A002").data.group_name);
         }
 
