@@ -83,34 +83,33 @@ namespace MireRo.KingdeeCloudStars.WebApi
             {
                 return false;
             }
-            // string.Equals compares ordinally and is case-sensitive. A null value on this
-            // instance throws NullReferenceException, while a null only on the other side returns
-            // false. The same rule applies to each string check below.
-            if (!this.ClientSecret.Equals(authDto.ClientSecret))
+            // string.Equals compares ordinally and is case-sensitive. Two nulls are equal, and a
+            // null on one side only is not. The same rule applies to each string check below.
+            if (!string.Equals(this.ClientSecret, authDto.ClientSecret))
             {
                 return false;
             }
-            if (!this.AppKey.Equals(authDto.AppKey))
+            if (!string.Equals(this.AppKey, authDto.AppKey))
             {
                 return false;
             }
-            if (!this.AppSecret.Equals(authDto.AppSecret))
+            if (!string.Equals(this.AppSecret, authDto.AppSecret))
             {
                 return false;
             }
-            if (!this.OuterInstanceId.Equals(authDto.OuterInstanceId))
+            if (!string.Equals(this.OuterInstanceId, authDto.OuterInstanceId))
             {
                 return false;
             }
-            if (!this.UserName.Equals(authDto.UserName))
+            if (!string.Equals(this.UserName, authDto.UserName))
             {
                 return false;
             }
-            if (!this.Password.Equals(authDto.Password))
+            if (!string.Equals(this.Password, authDto.Password))
             {
                 return false;
             }
-            if (!this.AccountName.Equals(authDto.AccountName))
+            if (!string.Equals(this.AccountName, authDto.AccountName))
             {
                 return false;
             }

@@ -315,7 +315,7 @@ namespace MireRo.KingdeeCloudStars.WebApi
         protected void checkGetAccountGroup(string response, GetAccountGroupOutputDto result)
         {
             // errcode!=0 报错
-            if (!result.success)
+            if (result?.success != true)
             {
                 // The prefix identifies the account-group step, so this error can be told apart
                 // from token and save errors.
@@ -333,11 +333,11 @@ namespace MireRo.KingdeeCloudStars.WebApi
         protected void checkGetAccessToken(string response, GetAccessTokenOutputDto result)
         {
             // errcode!="0" 报错
-            if (!result.Errcode.Equals("0"))
+            if (result?.Errcode != "0")
             {
                 // Errcode is compared as the string "0", not as a number. Any other value,
-                // including one padded with spaces, counts as a failure. A null Errcode throws a
-                // NullReferenceException before this message is built.
+                // including one padded with spaces, counts as a failure, and so do a null result
+                // and a null Errcode.
                 throw new Exception("获取金蝶云星辰AccessToken报错："+(result?.Description??response));
             }
         }        

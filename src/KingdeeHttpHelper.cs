@@ -71,15 +71,12 @@ namespace MireRo.KingdeeCloudStars.WebApi
         /// <returns></returns>
         public async Task<string> KingdeePost(string url, string groupName, string accountId, string body)
         {
-            //增加请求账套信息(如果已经添加过就不添加了)
-            if (!httpClient.DefaultRequestHeaders.TryGetValues("groupName", out _))
-                httpClient.DefaultRequestHeaders.TryAddWithoutValidation("groupName", groupName);
-            // Headers added to the shared client stay on it; a later call with a different account
-            // keeps the first values.
-            if (!httpClient.DefaultRequestHeaders.TryGetValues("accountId", out _))
-                httpClient.DefaultRequestHeaders.TryAddWithoutValidation("accountId", accountId);
-            HttpContent httpContent = new StringContent(body, Encoding.UTF8, "application/json");//定义请求body参数
-            var httpResponse = await httpClient.PostAsync(url, httpContent);
+            var request = new HttpRequestMessage(HttpMethod.Post, url);//创建HttpRequestMessage
+            //增加请求账套信息(加在本次请求上，不留在共用的httpClient上)
+            request.Headers.TryAddWithoutValidation("groupName", groupName);
+            request.Headers.TryAddWithoutValidation("accountId", accountId);
+            request.Content = new StringContent(body, Encoding.UTF8, "application/json");//定义请求body参数
+            var httpResponse = await httpClient.SendAsync(request);
             return await httpResponse.Content.ReadAsStringAsync();
         }
 

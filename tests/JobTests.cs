@@ -169,6 +169,18 @@ namespace Tests
             Assert.Equal("0", JsonConvert.DeserializeObject<GetAccessTokenOutputDto>(response).Errcode);
         }
 
+        [Fact]
+        public void KingdeePostSendsEachCallsOwnAccount()
+        {
+            var recorder = new HeaderRecorder();
+            var helper = new KingdeeHttpHelper(new HttpClient(recorder));
+
+            helper.KingdeePost("https://api.kingdee.com/jdy/gl/voucher_list?access_token=t", "group-a", "1", "{}").GetAwaiter().GetResult();
+            helper.KingdeePost("https://api.kingdee.com/jdy/gl/voucher_list?access_token=t", "group-b", "2", "{}").GetAwaiter().GetResult();
+
+            Assert.Equal(new[] { "group-a/1", "group-b/2" }, recorder.Accounts);
+        }
+
         internal static VoucherSaveInputDto Voucher(string number, string amount) => new VoucherSaveInputDto
         {
             date = "2026-12-01",
@@ -180,6 +192,20 @@ namespace Tests
                 new VoucherEntry { dc = "-1", explanation = "销售", account_number = "6001", credit_amount = amount }
             }
         };
+
+        /// <summary>
+        /// Keeps the groupName and accountId headers of each request, and replies an empty object.
+        /// </summary>
+        private class HeaderRecorder : HttpMessageHandler
+        {
+            public readonly List<string> Accounts = new List<string>();
+
+            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
+            {
+                Accounts.Add(string.Join(",", request.Headers.GetValues("groupName")) + "/" + string.Join(",", request.Headers.GetValues("accountId")));
+                return Task.FromResult(new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent("{}") });
+            }
+        }
 
         /// <summary>
         /// Keeps the last reply, which Push_app_authorize drops.
