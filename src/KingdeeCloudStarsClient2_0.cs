@@ -314,7 +314,7 @@ namespace MireRo.KingdeeCloudStars.WebApi
 
             // The key and value chosen here must repeat the choice made for the signed parameters
             // above.
-            authEncryptionInfoDto.Url = $"https://api.kingdee.com/jdy/v2/bd/customer_detail?" + (!string.IsNullOrEmpty(inputDto.id) ? "id" : "number") + "=" + (!string.IsNullOrEmpty(inputDto.id) ? inputDto.id : inputDto.number); ;
+            authEncryptionInfoDto.Url = "https://api.kingdee.com/jdy/v2/bd/customer_detail?" + (!string.IsNullOrEmpty(inputDto.id) ? "id" : "number") + "=" + (!string.IsNullOrEmpty(inputDto.id) ? inputDto.id : inputDto.number);
             var headers = buildKingdeeHeaders(authEncryptionInfoDto, authDto.AccessToken, authDto.Domain);
             var response = _httpHelper.Get(authEncryptionInfoDto.Url, headers).GetAwaiter().GetResult();
 
@@ -367,7 +367,7 @@ namespace MireRo.KingdeeCloudStars.WebApi
             };
 
             // Same id-over-number rule as GetCustomer; signing and URL must stay in step.
-            authEncryptionInfoDto.Url = $"https://api.kingdee.com/jdy/v2/bd/supplier_detail?" + (!string.IsNullOrEmpty(inputDto.id) ? "id" : "number") + "=" + (!string.IsNullOrEmpty(inputDto.id) ? inputDto.id : inputDto.number); ;
+            authEncryptionInfoDto.Url = "https://api.kingdee.com/jdy/v2/bd/supplier_detail?" + (!string.IsNullOrEmpty(inputDto.id) ? "id" : "number") + "=" + (!string.IsNullOrEmpty(inputDto.id) ? inputDto.id : inputDto.number);
             var headers = buildKingdeeHeaders(authEncryptionInfoDto, authDto.AccessToken, authDto.Domain);
             var response = _httpHelper.Get(authEncryptionInfoDto.Url, headers).GetAwaiter().GetResult();
 
