@@ -582,10 +582,10 @@ namespace MireRo.KingdeeCloudStars.WebApi
         /// 构建X-Api-*的头
         /// </summary>
         /// <param name="authEncryptionInfoDto"></param>
-        /// <param name="appToeken">租户的AppToeken</param>
+        /// <param name="appToken">租户的AppToken</param>
         /// <param name="kingdeeDomain">用户域名，通用DNS访问必填, 域名参考澜星企业应用平台-账套管理-详情-客户端统一服务域名</param>
         /// <returns></returns>
-        private static Dictionary<string, string> buildKingdeeHeaders(AuthEncryptionInfoDto authEncryptionInfoDto, string appToeken = null, string kingdeeDomain = null)
+        private static Dictionary<string, string> buildKingdeeHeaders(AuthEncryptionInfoDto authEncryptionInfoDto, string appToken = null, string kingdeeDomain = null)
         {
             var pairs = new Dictionary<string, string>();
 
@@ -604,11 +604,11 @@ namespace MireRo.KingdeeCloudStars.WebApi
 
 
             //非必须
-            if (!string.IsNullOrEmpty(appToeken))
+            if (!string.IsNullOrEmpty(appToken))
             {
                 // The token and domain headers are not part of the signature, so they can be added
                 // or left out without re-signing.
-                pairs.Add("app-token", appToeken);
+                pairs.Add("app-token", appToken);
             }
             if (!string.IsNullOrEmpty(kingdeeDomain))
             {
@@ -695,15 +695,15 @@ namespace MireRo.KingdeeCloudStars.WebApi
         /// <summary>
         /// 计算金蝶的签名
         /// </summary>
-        /// <param name="signature">需要签名的值</param>
+        /// <param name="content">需要签名的值</param>
         /// <param name="secret">秘钥</param>
         /// <returns></returns>
-        private static string base64LowerHexHMacSHA256_Signature(string signature, string secret)
+        private static string base64LowerHexHMacSHA256_Signature(string content, string secret)
         {
 
             // The HMAC's lowercase hex text, not its raw bytes, is Base64-encoded; e.g. a 64-char
             // hex digest gives an 88-char Base64 string.
-            var hexString = EncryptionUtil.LowerHex_HMacSHA256(signature, secret);
+            var hexString = EncryptionUtil.LowerHex_HMacSHA256(content, secret);
 
             byte[] byteData = Encoding.UTF8.GetBytes(hexString);
             string base64sign = System.Convert.ToBase64String(byteData);
