@@ -17,8 +17,6 @@ namespace MireRo.KingdeeCloudStars.WebApi
         /// <returns></returns>
         public static string LowerHex_HMacSHA256(string signKey, string secret)
         {
-            // This result is overwritten inside the using block, so it is never returned empty.
-            string resultStr = string.Empty;
             // The UTF-8 bytes of secret are the HMAC key, and signKey is the message. A null
             // secret makes GetBytes throw ArgumentNullException.
             using (HMACSHA256 hmac256 = new HMACSHA256(Encoding.UTF8.GetBytes(secret)))
@@ -26,10 +24,8 @@ namespace MireRo.KingdeeCloudStars.WebApi
                 byte[] hmac256bytes = hmac256.ComputeHash(Encoding.UTF8.GetBytes(signKey));
                 // Each of the 32 hash bytes becomes two lowercase hex digits, giving 64
                 // characters. For example, 0x0A becomes "0a".
-                resultStr = string.Join("",
-                        hmac256bytes.ToList().Select(b => b.ToString("x2")).ToArray());
+                return string.Join("", hmac256bytes.Select(b => b.ToString("x2")));
             }
-            return resultStr;
         }
         /// <summary>
         /// 生成fullBody的HMAC256大写方式的hash
@@ -39,16 +35,13 @@ namespace MireRo.KingdeeCloudStars.WebApi
         /// <returns></returns>
         public static string UpperHex_HMacSHA256(string signKey, string secret)
         {
-            string resultStr = string.Empty;
             using (HMACSHA256 hmac256 = new HMACSHA256(Encoding.UTF8.GetBytes(secret)))
             {
                 byte[] hmac256bytes = hmac256.ComputeHash(Encoding.UTF8.GetBytes(signKey));
                 // Uppercase form: 0x0A becomes "0A". It is still 64 characters, but as a plain
                 // string it never matches the lowercase form.
-                resultStr = string.Join("",
-                        hmac256bytes.ToList().Select(b => b.ToString("X2")).ToArray());
+                return string.Join("", hmac256bytes.Select(b => b.ToString("X2")));
             }
-            return resultStr;
         }
     }
 }

@@ -705,9 +705,7 @@ namespace MireRo.KingdeeCloudStars.WebApi
             // hex digest gives an 88-char Base64 string.
             var hexString = EncryptionUtil.LowerHex_HMacSHA256(content, secret);
 
-            byte[] byteData = Encoding.UTF8.GetBytes(hexString);
-            string base64sign = System.Convert.ToBase64String(byteData);
-            return base64sign;
+            return Convert.ToBase64String(Encoding.UTF8.GetBytes(hexString));
         }
         #endregion
 
